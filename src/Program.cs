@@ -1740,8 +1740,7 @@ namespace RenvaBex
                     }
 
                     XmlNode n1; //field node
-                    // Looked up on the struct element itself; the setter does not step into a
-                    // nested rdf:Description as the getter does.
+                    // The lookup steps into a nested rdf:Description, as the getter does.
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiAdrExtadr");
                     if (n1 == null) //field node does not exist
                     {
@@ -2734,12 +2733,14 @@ namespace RenvaBex
 
         #region Iptc4xmpExt
         /// <summary>
-        /// Looks for a field on the given node: first as a child element, then as an attribute. It
-        /// does not descend into a nested rdf:Description; callers that need that do it themselves.
+        /// Looks for a field on the given node, or inside its nested rdf:Description when there is
+        /// one: first as a child element, then as an attribute.
         /// </summary>
         private XmlNode SelectGeneralMetadataElement(XmlNode n, string pre, string name)
         {
             XmlNode n1 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+            if (n1 != null)
+                n = n1;
             XmlNode n2 = n.SelectSingleNode(pre + ":" + name, _Ns);
             if (n2 == null)
                 return n.SelectSingleNode("@" + pre + ":" + name, _Ns);
@@ -2771,7 +2772,7 @@ namespace RenvaBex
 
         /// <summary>
         /// List view of the plus:Licensor Seq. Each li is one Licensor whose fields are elements or
-        /// attributes directly on the li.
+        /// attributes on the li or on its nested rdf:Description.
         /// </summary>
         public List<Licensor> Licensors
         {
@@ -3671,7 +3672,7 @@ namespace RenvaBex
                         }
 
                         XmlNode n2;
-                        // Removal looks on the li itself, not inside a nested Description.
+                        // Removal looks on the li or inside its nested Description.
                         n2 = SelectGeneralMetadataElement(n1, Iptc4xmpExtPre, "Sublocation");
                         if (n2 != null)
                             RemoveMetadataElement(n2);
@@ -4224,7 +4225,7 @@ namespace RenvaBex
 
         /// <summary>
         /// List view of the Iptc4xmpExt:LocationShown Bag. Unlike the PLUS lists, reading has no
-        /// entry limit. Fields are read from the li only, not from a nested rdf:Description.
+        /// entry limit. Fields are read from the li or from its nested rdf:Description.
         /// </summary>
         public List<LocationStruct> LocationsShown
         {

@@ -270,5 +270,24 @@ namespace RenvaBex.Tests
             Assert.Empty(x.LocationsShown);
             Assert.DoesNotContain("LocationShown", x.Xmp);
         }
+        [Fact]
+        public void StructFieldsAreFoundInANestedDescription()
+        {
+            XMP x = Packet("<plus:Licensor><rdf:Seq><rdf:li><rdf:Description plus:LicensorName=\"Acme\"><plus:LicensorID>L9</plus:LicensorID>" +
+                "</rdf:Description></rdf:li></rdf:Seq></plus:Licensor>" +
+                "<Iptc4xmpExt:LocationShown><rdf:Bag><rdf:li><rdf:Description Iptc4xmpExt:City=\"Rome\"/></rdf:li></rdf:Bag></Iptc4xmpExt:LocationShown>" +
+                "<Iptc4xmpExt:LocationCreated><rdf:Bag><rdf:li><rdf:Description Iptc4xmpExt:City=\"Oslo\"/></rdf:li></rdf:Bag></Iptc4xmpExt:LocationCreated>" +
+                "<Iptc4xmpCore:CreatorContactInfo><rdf:Description Iptc4xmpCore:CiAdrCity=\"Lyon\"/></Iptc4xmpCore:CreatorContactInfo>" +
+                "<plus:ImageSupplier><rdf:Seq><rdf:li><rdf:Description plus:ImageSupplierName=\"Sup\"/></rdf:li></rdf:Seq></plus:ImageSupplier>");
+            Assert.Equal("Acme", x.Licensors[0].LicensorName);
+            Assert.Equal("L9", x.Licensors[0].LicensorID);
+            Assert.Equal("Rome", x.LocationsShown[0].City);
+            Assert.Equal("Sup", x.ImageSupplierName);
+
+            x.LocationCreatedCity = null;
+            Assert.Null(x.LocationCreatedCity);
+            x.CiAdrCity = "Nice";
+            Assert.Equal("Nice", x.CiAdrCity);
+        }
     }
 }
