@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
@@ -270,6 +269,7 @@ namespace RenvaBex.Tests
             Assert.Empty(x.LocationsShown);
             Assert.DoesNotContain("LocationShown", x.Xmp);
         }
+
         [Fact]
         public void StructFieldsAreFoundInANestedDescription()
         {
