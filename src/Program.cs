@@ -1696,7 +1696,7 @@ namespace RenvaBex
         /// <summary>
         /// Field of the Iptc4xmpCore:CreatorContactInfo struct; the pattern is shared by the other
         /// Ci* properties. The struct may hold its fields as child elements, as attributes, or
-        /// inside a nested rdf:Description. The getter handles all three.
+        /// inside a nested rdf:Description. The getter and the setter handle all three.
         /// </summary>
         public string CiAdrExtadr
         {
@@ -1739,8 +1739,13 @@ namespace RenvaBex
                         n = n.AppendChild(_XmlDoc.CreateElement(n.GetPrefixOfNamespace(iptc4xmpCoreNS) + ":CreatorContactInfo", iptc4xmpCoreNS));
                     }
 
+                    // The setter steps into a nested Description when there is one, so it writes
+                    // where the getter reads.
+                    XmlNode n3 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n3 != null)
+                        n = n3;
+
                     XmlNode n1; //field node
-                    // The lookup steps into a nested rdf:Description, as the getter does.
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiAdrExtadr");
                     if (n1 == null) //field node does not exist
                     {
@@ -1839,6 +1844,10 @@ namespace RenvaBex
                         n = n.AppendChild(_XmlDoc.CreateElement(n.GetPrefixOfNamespace(iptc4xmpCoreNS) + ":CreatorContactInfo", iptc4xmpCoreNS));
                     }
 
+                    XmlNode n3 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n3 != null)
+                        n = n3;
+
                     XmlNode n1; //field node
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiAdrCity");
                     if (n1 == null) //field node does not exist
@@ -1923,6 +1932,10 @@ namespace RenvaBex
                         n = GetDescription(iptc4xmpCoreNS, iptc4xmpCorePre);
                         n = n.AppendChild(_XmlDoc.CreateElement(n.GetPrefixOfNamespace(iptc4xmpCoreNS) + ":CreatorContactInfo", iptc4xmpCoreNS));
                     }
+
+                    XmlNode n3 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n3 != null)
+                        n = n3;
 
                     XmlNode n1; //field node
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiAdrRegion");
@@ -2009,6 +2022,10 @@ namespace RenvaBex
                         n = n.AppendChild(_XmlDoc.CreateElement(n.GetPrefixOfNamespace(iptc4xmpCoreNS) + ":CreatorContactInfo", iptc4xmpCoreNS));
                     }
 
+                    XmlNode n3 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n3 != null)
+                        n = n3;
+
                     XmlNode n1; //field node
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiAdrPcode");
                     if (n1 == null) //field node does not exist
@@ -2093,6 +2110,10 @@ namespace RenvaBex
                         n = GetDescription(iptc4xmpCoreNS, iptc4xmpCorePre);
                         n = n.AppendChild(_XmlDoc.CreateElement(n.GetPrefixOfNamespace(iptc4xmpCoreNS) + ":CreatorContactInfo", iptc4xmpCoreNS));
                     }
+
+                    XmlNode n3 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n3 != null)
+                        n = n3;
 
                     XmlNode n1; //field node
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiAdrCtry");
@@ -2179,6 +2200,10 @@ namespace RenvaBex
                         n = n.AppendChild(_XmlDoc.CreateElement(n.GetPrefixOfNamespace(iptc4xmpCoreNS) + ":CreatorContactInfo", iptc4xmpCoreNS));
                     }
 
+                    XmlNode n3 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n3 != null)
+                        n = n3;
+
                     XmlNode n1; //field node
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiTelWork");
                     if (n1 == null) //field node does not exist
@@ -2264,6 +2289,10 @@ namespace RenvaBex
                         n = n.AppendChild(_XmlDoc.CreateElement(n.GetPrefixOfNamespace(iptc4xmpCoreNS) + ":CreatorContactInfo", iptc4xmpCoreNS));
                     }
 
+                    XmlNode n3 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n3 != null)
+                        n = n3;
+
                     XmlNode n1; //field node
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiEmailWork");
                     if (n1 == null) //field node does not exist
@@ -2348,6 +2377,10 @@ namespace RenvaBex
                         n = GetDescription(iptc4xmpCoreNS, iptc4xmpCorePre);
                         n = n.AppendChild(_XmlDoc.CreateElement(n.GetPrefixOfNamespace(iptc4xmpCoreNS) + ":CreatorContactInfo", iptc4xmpCoreNS));
                     }
+
+                    XmlNode n3 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n3 != null)
+                        n = n3;
 
                     XmlNode n1; //field node
                     n1 = SelectGeneralMetadataElement(n, iptc4xmpCorePre, "CiUrlWork");
@@ -3197,6 +3230,10 @@ namespace RenvaBex
                         n = n1;
                     }
 
+                    XmlNode n5 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n5 != null)
+                        n = n5;
+
                     XmlNode n3 = SelectGeneralMetadataElement(n, plusPre, "ImageSupplierID");
                     if (n3 == null)
                     {
@@ -3301,6 +3338,10 @@ namespace RenvaBex
                     {
                         n = n1;
                     }
+
+                    XmlNode n5 = n.SelectSingleNode(rdfPre + ":Description", _Ns);
+                    if (n5 != null)
+                        n = n5;
 
                     XmlNode n3 = SelectGeneralMetadataElement(n, plusPre, "ImageSupplierName");
                     if (n3 == null)

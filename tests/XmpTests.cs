@@ -288,6 +288,12 @@ namespace RenvaBex.Tests
             Assert.Null(x.LocationCreatedCity);
             x.CiAdrCity = "Nice";
             Assert.Equal("Nice", x.CiAdrCity);
+            x.CiTelWork = "123";
+            Assert.Equal("123", x.CiTelWork);
+            x.ImageSupplierID = "S9";
+            Assert.Equal("S9", x.ImageSupplierID);
+            Assert.Contains("<rdf:Description Iptc4xmpCore:CiAdrCity=\"Nice\" Iptc4xmpCore:CiTelWork=\"123\" />", x.Xmp);
+            Assert.Contains("<rdf:Description plus:ImageSupplierName=\"Sup\" plus:ImageSupplierID=\"S9\" />", x.Xmp);
         }
     }
 }
