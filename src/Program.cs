@@ -19,7 +19,7 @@ namespace RenvaBex
         {
             _XmlDoc = new XmlDocument();
             // Whitespace text nodes are kept, so they count as child nodes in the HasChildNodes
-            // and ChildNodes.Count checks below.
+            // checks below; HasContent passes over them.
             _XmlDoc.PreserveWhitespace = true;
             // With no resolver, external DTDs and entities in the loaded text are never fetched.
             _XmlDoc.XmlResolver = null; //prevents resolving URIs, preventing reading file metadata from network
@@ -76,18 +76,18 @@ namespace RenvaBex
             get
             {
                 XmlNode n = _XmlDoc.SelectSingleNode("//x:xmpmeta", _Ns);
-                // More than one child means something sits beside rdf:RDF, such as whitespace or
-                // another element.
-                if (n != null && n.ChildNodes.Count > 1)
+                // More than one child that is not whitespace means something sits beside rdf:RDF,
+                // such as another element. The indentation of a loaded packet does not count.
+                if (n != null && n.SelectNodes("node()[not(self::text()) or normalize-space()]", _Ns).Count > 1)
                 {
                     return true;
                 }
                 else
                 {
                     // Reached when xmpmeta has at most its rdf:RDF child; then any node inside
-                    // rdf:RDF counts as content.
+                    // rdf:RDF but whitespace counts as content.
                     n = _XmlDoc.SelectSingleNode("//x:xmpmeta/rdf:RDF", _Ns);
-                    if (n != null && n.HasChildNodes)
+                    if (n != null && n.SelectSingleNode("node()[not(self::text()) or normalize-space()]", _Ns) != null)
                         return true;
                     else
                         return false;

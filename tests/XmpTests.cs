@@ -36,6 +36,9 @@ namespace RenvaBex.Tests
             x.Label = "Red";
             Assert.True(x.HasContent);
             Assert.Contains("<xmp:Label>Red</xmp:Label>", x.Xmp);
+
+            x = new XMP("<x:xmpmeta xmlns:x=\"adobe:ns:meta/\">\n <rdf:RDF xmlns:rdf=\"http://www.w3.org/1999/02/22-rdf-syntax-ns#\">\n </rdf:RDF>\n</x:xmpmeta>");
+            Assert.False(x.HasContent);
         }
 
         [Fact]
