@@ -160,11 +160,11 @@ namespace RenvaBex
 
         #region private XmlNode GetDescription()
         /// <summary>
-        /// Returns the first rdf:Description that itself declares ns, creating one if none does. A
-        /// Description that only inherits the declaration from an ancestor is not found, and a
-        /// second one is added.
+        /// Returns the first rdf:Description that itself declares ns, creating one if none does
+        /// (or returning null when create is false). A Description that only inherits the
+        /// declaration from an ancestor is not found, and a second one is added.
         /// </summary>
-        private XmlNode GetDescription(string ns, string pre)
+        private XmlNode GetDescription(string ns, string pre, bool create = true)
         {
             XmlNode n = null;
             XmlNodeList nl = _XmlDoc.SelectNodes("//x:xmpmeta/rdf:RDF/rdf:Description", _Ns);
@@ -178,9 +178,9 @@ namespace RenvaBex
                 }
             }
 
-            // Because of this fallback, calling GetDescription always changes the document when
-            // the namespace is not yet declared on a Description.
-            if (n == null)
+            // Because of this fallback, calling GetDescription changes the document when the
+            // namespace is not yet declared on a Description, unless create is false.
+            if (n == null && create)
             {
                 n = CreateDescription(ns, pre);
             }
@@ -3574,9 +3574,10 @@ namespace RenvaBex
             get
             {
                 XmlNode n;
-                // GetDescription creates a plus Description when none exists, so even reading this
-                // property can add an empty Description and make HasContent true.
-                n = GetDescription(plusNS, plusPre);
+                // Reading does not create a plus Description when none exists.
+                n = GetDescription(plusNS, plusPre, false);
+                if (n == null)
+                    return null;
                 // Matched by local name and namespace URI, so the file's prefix does not matter.
                 XmlNode attr = n.Attributes.GetNamedItem("MinorModelAgeDisclosure",plusNS);
                 if (attr != null)
@@ -3586,7 +3587,9 @@ namespace RenvaBex
             set
             {
                 XmlNode n;
-                n = GetDescription(plusNS, plusPre);
+                n = GetDescription(plusNS, plusPre, value != null);
+                if (n == null)
+                    return;
                 XmlNode attr = n.Attributes.GetNamedItem("MinorModelAgeDisclosure",plusNS);
 
                 if (value == null)
