@@ -68,7 +68,7 @@ namespace RenvaBex
         }
 
         /// <summary>
-        ///  returns true if the object's XMP has data in it (IgnoretemptyPackets XMP does not)
+        ///  returns true if the object's XMP has data in it (empty XMP does not)
         ///  false otherwise
         /// </summary>
         public bool HasContent
